@@ -1,0 +1,27 @@
+using System;
+
+using EstructuraDB;
+
+namespace GeneradorAccess
+{
+  /// <summary>
+  /// Emits PostConditionException.cs into the Assertions\Exceptions folder; the `entrada` argument
+  /// is ignored.
+  /// </summary>
+  public class GeneradorPostConditionException : Generador
+  {
+    public override Codigo Generar(object entrada)
+    {
+      string archivo = "PostConditionException.cs";
+      string ircion = "Assertions\\Exceptions";
+
+      Plantillas.PlantillaPostConditionException plantilla = new Plantillas.PlantillaPostConditionException();
+
+      // The namespace mirrors the folder, so "Assertions\Exceptions" becomes Namespace +
+      // ".Assertions.Exceptions".
+      plantilla.Namespace = GeneradorAccess.Generador.Namespace + "." + ircion.Replace("\\", ".");
+      string texto = plantilla.ToString();
+      return new Codigo(texto, archivo, ircion);
+    }
+  }
+}
