@@ -1,0 +1,28 @@
+namespace Plantillas
+{
+	/// <summary>
+	/// Metodo FormatoCampoSql: un caso por cada campo no clave de un tipo conocido.
+	/// </summary>
+	public class PlantillaFormatoCampoSql : PlantillaBase
+	{
+		public PlantillaBase[] PlantillaCase = new PlantillaBase[0];
+
+		public override string ToString()
+		{
+			return @"
+		/// <summary>
+		/// El valor del campo no clave numero index para los parametros del SQL, o DBNull si es
+		/// nulo. Un campo de un tipo sin caso va nulo.
+		/// </summary>
+		protected object FormatoCampoSql(int index)
+		{
+			switch (index)
+			{
+#Casos#			}
+			return DBNull.Value;
+		}
+"
+				.Replace("#Casos#", Unir(PlantillaCase));
+		}
+	}
+}
