@@ -389,9 +389,9 @@ namespace GeneradorAccess
 			// obtengo el nombre de la base de datos. 
 			string cadena = fullPathDataBase;
 			string nombreDB;
-			// Keeps the text after the last backslash, e.g. "C:\datos\Ventas.mdb" gives
-			// "Ventas.mdb" and then "Ventas".
-			string[] cadenitas = cadena.Split(new Char[] { '\\' });
+			// Keeps the text after the last backslash or slash, e.g. "C:\datos\Ventas.mdb" and
+			// "/home/ana/datos/Ventas.mdb" give "Ventas.mdb" and then "Ventas".
+			string[] cadenitas = cadena.Split(new Char[] { '\\', '/' });
 			nombreDB = cadenitas[ cadenitas.Length - 1 ];
 			// elimino la extension.
 			nombreDB = nombreDB.Replace(".mdb" , "");	
