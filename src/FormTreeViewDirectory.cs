@@ -155,8 +155,9 @@ namespace GeneradorAccess
 			this.ClearAllNodes(e.Node.Nodes);
 
 			// Root nodes show the drive without its backslash ("C:"). The trailing separator makes
-			// the path the drive root rather than a drive-relative path.
-			string strDir = e.Node.FullPath +"\\";
+			// the path the drive root rather than a drive-relative path. The Unix root "/" keeps its
+			// slash, so "/\" is folded into "/"; the other backslashes are read with MONO_IOMAP.
+			string strDir = (e.Node.FullPath +"\\").Replace("/\\", "/");
 	 
 			this.PopulateTreeView(strDir, e.Node);
 
@@ -190,11 +191,12 @@ namespace GeneradorAccess
 		}
 
 		/// <summary>
-		/// Call this only after a node has been selected. A drive root comes back as "C:".
+		/// Call this only after a node has been selected. A drive root comes back as "C:", and
+		/// "tmp" under the Unix root "/" as "/tmp".
 		/// </summary>
 		public string GetDirectorySelected()
 		{
-			return _nodeSelected.FullPath;
+			return _nodeSelected.FullPath.Replace("/\\", "/");
 		}
 
         private void ClearAllNodes(System.Windows.Forms.TreeView treeView)
