@@ -178,12 +178,14 @@ namespace ADOX
 			ProcessStartInfo inicio = new ProcessStartInfo("mdb-schema", "\"" + archivo + "\" " + backend);
 			inicio.UseShellExecute = false;
 			inicio.RedirectStandardOutput = true;
+			inicio.RedirectStandardError = true;
 			inicio.StandardOutputEncoding = Encoding.UTF8;
 			Process proceso = Process.Start(inicio);
 			string salida = proceso.StandardOutput.ReadToEnd();
+			string errores = proceso.StandardError.ReadToEnd();
 			proceso.WaitForExit();
 			if (proceso.ExitCode != 0)
-				throw new InvalidOperationException("mdb-schema could not read " + archivo);
+				throw new InvalidOperationException("mdb-schema could not read " + archivo + ": " + errores);
 			return salida;
 		}
 	}
