@@ -179,7 +179,7 @@ namespace GeneradorAccess
         }
 
         /// <summary>
-        /// Builds one case per non-primary-key field whose type is listed in the switch. indexCampo
+        /// Builds one case per non-primary-key field. indexCampo
         /// counts every non-primary-key field in Campos order. That keeps it in step with the
         /// insert and update indexes.
         /// </summary>
@@ -192,8 +192,6 @@ namespace GeneradorAccess
 			{
                 if (!campo.EsClavePrimaria)
                 {
-                    // Stays null for types that are not listed. Such fields add no case, but they
-                    // still advance indexCampo.
                     Plantillas.PlantillaBase plantillaBase = null; ;
 
                     switch (campo.TipoCSharp)
@@ -240,20 +238,22 @@ namespace GeneradorAccess
 							
                             arrayListPlantillaCase.Add(plantillaBase);
                             break;
-                        // UInt32 and Int64 fields always use the plain integer template, without
-                        // the foreign-key check that Int32 gets.
+                        // UInt32, Int64, Byte, Int16, Guid and Object fields always use the plain
+                        // integer template, without the foreign-key check that Int32 gets.
                         case TiposDatosCSharp.UInt32:
                             plantillaBase = new PlantillaTipoInteger(campo.Nombre, indexCampo);
                             arrayListPlantillaCase.Add(plantillaBase);
                             break;
+                        case TiposDatosCSharp.Byte:
+                        case TiposDatosCSharp.Int16:
+                        case TiposDatosCSharp.Guid:
+                        case TiposDatosCSharp.Object:
                         case TiposDatosCSharp.Int64:                           
                             plantillaBase = new PlantillaTipoInteger(campo.Nombre, indexCampo);
                             arrayListPlantillaCase.Add(plantillaBase);
                             break;
 
                     }
-                    // This is incremented outside the switch, so unlisted types also consume an
-                    // index.
                     indexCampo++;
                 }
 			}

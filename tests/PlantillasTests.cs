@@ -69,10 +69,10 @@ namespace GeneradorAccess.Tests
 			Assert.Contains("([FacturaID], [ProductoID], [Cantidad], [Precio]) VALUES (@p0, @p1, @p2, @p3)\"", codigo);
 			Assert.Contains("SET [FacturaID] = @p0, [ProductoID] = @p1, [Cantidad] = @p2, [Precio] = @p3 WHERE [RenglonID] = @id\"", codigo);
 			Assert.Contains("index < 4;", codigo);
-			// Foreign keys take the key of the entity they point to; Cantidad (Int16) has no case.
+			// Foreign keys take the key of the entity they point to; the others, their own value.
 			Assert.Contains("case 0:\n\t\t\t\t\tif (_Facturas != null)\n\t\t\t\t\t\treturn _Facturas.FacturaID;", codigo);
 			Assert.Contains("case 1:\n\t\t\t\t\tif (_Productos != null)", codigo);
-			Assert.DoesNotContain("case 2:", codigo);
+			Assert.Contains("case 2:\n\t\t\t\t\tif (_IsNullCantidad)\n\t\t\t\t\t\treturn DBNull.Value;\n\t\t\t\t\treturn _Cantidad;", codigo);
 			Assert.Contains("case 3:\n\t\t\t\t\tif (_IsNullPrecio)", codigo);
 		}
 	}

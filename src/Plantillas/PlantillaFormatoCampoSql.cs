@@ -1,7 +1,7 @@
 namespace Plantillas
 {
 	/// <summary>
-	/// Metodo FormatoCampoSql: un caso por cada campo no clave de un tipo conocido.
+	/// Metodo FormatoCampoSql: un caso por cada campo no clave.
 	/// </summary>
 	public class PlantillaFormatoCampoSql : PlantillaBase
 	{
@@ -12,7 +12,7 @@ namespace Plantillas
 			return @"
 		/// <summary>
 		/// El valor del campo no clave numero index para los parametros del SQL, o DBNull si es
-		/// nulo. Un campo de un tipo sin caso va nulo.
+		/// nulo.
 		/// </summary>
 		protected object FormatoCampoSql(int index)
 		{
