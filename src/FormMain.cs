@@ -328,6 +328,7 @@ namespace GeneradorAccess
 						
 			// Obtener la cadenas de connexion.
 			ConfigManager config = new ConfigManager() ;
+			config.DataSource = textBoxArchivoBaseDeDatos.Text;
 			string connectionString = config.ConnectionString;
 
 			// Crear una instancia del modelo de la base de datos.
@@ -338,8 +339,8 @@ namespace GeneradorAccess
 			// Crear el escritor, y asociar la funcion que muestra los archivos al usuario.
 			Archivo escritor = new Archivo();
 			escritor.OnEscribirArchivo += new Archivo.EscritorDelegate(this.MostrarArchivoAlUsusario);
-			// Output folder and namespace come from the text boxes, not the saved file, so unsaved
-			// edits still apply here.
+			// Database, output folder and namespace come from the text boxes, not the saved file, so
+			// unsaved edits still apply here.
 			escritor.DirectorioSalida = textBoxOutputPath.Text;
 			escritor.DirectorioRaiz = textBoxNamespace.Text;
 			// Static assignment: every generator instance shares this namespace, so it must be set
@@ -414,7 +415,7 @@ namespace GeneradorAccess
 
 		private void buttonBuscarBaseDatos_Click(object sender, System.EventArgs e){
 			OpenFileDialog dialog = new OpenFileDialog();
-			dialog.InitialDirectory = Application.ExecutablePath;
+			dialog.InitialDirectory = Application.StartupPath;
 			dialog.RestoreDirectory = true;
 			dialog.Filter = "Access (*.mdb)|*.mdb";
 			DialogResult result = dialog.ShowDialog();
@@ -427,6 +428,7 @@ namespace GeneradorAccess
 				// any namespace typed earlier.
 				this.textBoxNamespace.Text = ExtraerNombreBaseDatos(fileName);
 			}		
+			dialog.Dispose();
 		}
 
 		private void buttonGuardarConfiguracion_Click(object sender, System.EventArgs e){

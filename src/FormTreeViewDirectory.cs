@@ -182,7 +182,8 @@ namespace GeneradorAccess
 
 		private void buttonAceptar_Click(object sender, System.EventArgs e)
 		{
-			this.DialogResult = DialogResult.OK;
+			if (_nodeSelected != null)
+				this.DialogResult = DialogResult.OK;
 		}
 
 		private void buttonCancelar_Click(object sender, System.EventArgs e)
@@ -191,8 +192,8 @@ namespace GeneradorAccess
 		}
 
 		/// <summary>
-		/// Call this only after a node has been selected. A drive root comes back as "C:", and
-		/// "tmp" under the Unix root "/" as "/tmp".
+		/// Call this only after a node has been selected; Aceptar gives OK only then. A drive root
+		/// comes back as "C:", and "tmp" under the Unix root "/" as "/tmp".
 		/// </summary>
 		public string GetDirectorySelected()
 		{

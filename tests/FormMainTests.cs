@@ -72,6 +72,11 @@ namespace GeneradorAccess.Tests
 			generar.PerformClick();
 			Assert.Equal("// mio", File.ReadAllText(facturas));
 			Assert.Equal(76, Control<ListBox>("listBoxArchivosGenerados").Items.Count);
+
+			// A database chosen in Paso 1 and not saved is the one generated.
+			Control<TextBox>("textBoxArchivoBaseDeDatos").Text = Ayuda.BaseDeDatos("nwind.mdb");
+			generar.PerformClick();
+			Assert.True(File.Exists(Path.Combine(_salida, "Ventas/TableModel/TableModelShippers.cs")));
 		}
 	}
 }

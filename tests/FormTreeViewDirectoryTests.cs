@@ -31,12 +31,17 @@ namespace GeneradorAccess.Tests
 			// Xvfb has no window manager to activate the window, so the test raises Activated.
 			typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
 			TreeView arbol = Ayuda.Privado<TreeView>(form, "treeViewDirectory");
+			Button aceptar = Ayuda.Privado<Button>(form, "buttonAceptar");
+			aceptar.PerformClick();
+			Assert.NotEqual(DialogResult.OK, form.DialogResult);
 
 			TreeNode nodo = Elegir(arbol, arbol.Nodes, "/");
 			foreach (string parte in elegido.Trim('/').Split('/'))
 				nodo = Elegir(arbol, nodo.Nodes, parte);
 
 			Assert.Equal("Sub", nodo.Nodes[0].Text);
+			aceptar.PerformClick();
+			Assert.Equal(DialogResult.OK, form.DialogResult);
 			Assert.Equal(elegido, form.GetDirectorySelected().Replace('\\', '/'));
 			form.Dispose();
 		}
