@@ -13,12 +13,12 @@ namespace GeneradorAccess
             string archivo = String.Format("Collection{0}.cs", tabla.Nombre);
             string directorio = "Collection";
 
-            Plantillas.PlantillaClassCollection plantillaAssertionCollectionClass = new PlantillaClassCollection();
-            plantillaAssertionCollectionClass.Namespace = GeneradorAccess.Generador.Namespace + ".Collection";
-            plantillaAssertionCollectionClass.Tabla = tabla.Nombre;
-            plantillaAssertionCollectionClass.PlantillaLoadBy = GetPlantillasLoadBy(tabla);
+            Plantillas.PlantillaClassCollection plantillaClassCollection = new PlantillaClassCollection();
+            plantillaClassCollection.Namespace = GeneradorAccess.Generador.Namespace + ".Collection";
+            plantillaClassCollection.Tabla = tabla.Nombre;
+            plantillaClassCollection.PlantillaLoadBy = GetPlantillasLoadBy(tabla);
 			
-			string mensaje = plantillaAssertionCollectionClass.ToString();
+			string mensaje = plantillaClassCollection.ToString();
 			return new Codigo(mensaje, archivo, directorio);
 		}
 

@@ -10,7 +10,7 @@ namespace GeneradorAccess
             // Placed in Assertions\Results, but the namespace stays at the root without any folder
             // suffix.
             string archivo = "InvariantResult.cs";
-            string directorio = ("Assertions\\Results");
+            string directorio = "Assertions\\Results";
             Plantillas.PlantillaInvariantResult plantillaInvariantResult = new PlantillaInvariantResult();
             plantillaInvariantResult.Namespace = GeneradorAccess.Generador.Namespace;
             string mensaje = plantillaInvariantResult.ToString();

@@ -13,15 +13,15 @@ namespace GeneradorAccess
     public override Codigo Generar(object entrada)
     {
       string archivo = "PostConditionException.cs";
-      string ircion = "Assertions\\Exceptions";
+      string directorio = "Assertions\\Exceptions";
 
       Plantillas.PlantillaPostConditionException plantilla = new Plantillas.PlantillaPostConditionException();
 
       // The namespace mirrors the folder, so "Assertions\Exceptions" becomes Namespace +
       // ".Assertions.Exceptions".
-      plantilla.Namespace = GeneradorAccess.Generador.Namespace + "." + ircion.Replace("\\", ".");
+      plantilla.Namespace = GeneradorAccess.Generador.Namespace + "." + directorio.Replace("\\", ".");
       string texto = plantilla.ToString();
-      return new Codigo(texto, archivo, ircion);
+      return new Codigo(texto, archivo, directorio);
     }
   }
 }

@@ -10,7 +10,7 @@ namespace GeneradorAccess
     public override Codigo Generar(object entrada)
     {
       string archivo = "PostConditionResult.cs";
-      string ircion = "Assertions\\Results";
+      string directorio = "Assertions\\Results";
 
       Plantillas.PlantillaPostConditionResult plantilla = new Plantillas.PlantillaPostConditionResult();
 
@@ -18,7 +18,7 @@ namespace GeneradorAccess
       // appending the folder path.
       plantilla.Namespace = GeneradorAccess.Generador.Namespace;
       string texto = plantilla.ToString();
-      return new Codigo(texto, archivo, ircion);
+      return new Codigo(texto, archivo, directorio);
     }
   }
 }

@@ -13,15 +13,15 @@ namespace GeneradorAccess
     {
 
       string archivo = "PreConditionException.cs";
-      string ircion = "Assertions\\Exceptions";
+      string directorio = "Assertions\\Exceptions";
 
       Plantillas.PlantillaPreConditionException plantilla = new Plantillas.PlantillaPreConditionException();
 
       // Backslashes become dots so the generated namespace matches the output folder, e.g.
       // Namespace + ".Assertions.Exceptions".
-      plantilla.Namespace = GeneradorAccess.Generador.Namespace + "." + ircion.Replace("\\", ".");
+      plantilla.Namespace = GeneradorAccess.Generador.Namespace + "." + directorio.Replace("\\", ".");
       string texto = plantilla.ToString();
-      return new Codigo(texto, archivo, ircion);
+      return new Codigo(texto, archivo, directorio);
     }
   }
 }

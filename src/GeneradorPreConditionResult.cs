@@ -10,14 +10,14 @@ namespace GeneradorAccess
     public override Codigo Generar(object entrada)
     {
       string archivo = "PreConditionResult.cs";
-      string ircion = "Assertions\\Results";
+      string directorio = "Assertions\\Results";
 
       Plantillas.PlantillaPreConditionResult plantilla = new Plantillas.PlantillaPreConditionResult();
 
       // The base namespace is used as is; the Results folder is not appended.
       plantilla.Namespace = GeneradorAccess.Generador.Namespace;
       string texto = plantilla.ToString();
-      return new Codigo(texto, archivo, ircion);
+      return new Codigo(texto, archivo, directorio);
     }
   }
 }

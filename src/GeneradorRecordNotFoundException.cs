@@ -10,7 +10,7 @@ namespace GeneradorAccess
     public override Codigo Generar(object entrada)
     {
       string archivo = "RecordNotFoundException.cs";
-      string ircion = "ReferenceException";
+      string directorio = "ReferenceException";
 
       Plantillas.PlantillaRecordNotFoundException plantilla = new Plantillas.PlantillaRecordNotFoundException();
 
@@ -18,7 +18,7 @@ namespace GeneradorAccess
       // and path aligned.
       plantilla.Namespace = GeneradorAccess.Generador.Namespace + ".ReferenceException";
       string texto = plantilla.ToString();
-      return new Codigo(texto, archivo, ircion);
+      return new Codigo(texto, archivo, directorio);
     }
   }
 }
