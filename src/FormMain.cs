@@ -316,8 +316,8 @@ namespace GeneradorAccess
 		private void ClearListItems(ListBox lista){
 			// The count is captured first and index 0 is removed each time, because the count
 			// shrinks as items go.
-			int C = lista.Items.Count ;
-			for(int i = 0 ; i < C; i++)
+			int cantidadItems = lista.Items.Count ;
+			for(int i = 0 ; i < cantidadItems; i++)
 				lista.Items.RemoveAt(0);
 		}
 		// --------------------------------------------------------------------------------
@@ -388,11 +388,10 @@ namespace GeneradorAccess
 
 		private string ExtraerNombreBaseDatos(string fullPathDataBase){
 			// obtengo el nombre de la base de datos. 
-			string cadena = fullPathDataBase;
 			string nombreDB;
 			// Keeps the text after the last backslash or slash, e.g. "C:\datos\Ventas.mdb" and
 			// "/home/ana/datos/Ventas.mdb" give "Ventas.mdb" and then "Ventas".
-			string[] cadenitas = cadena.Split(new Char[] { '\\', '/' });
+			string[] cadenitas = fullPathDataBase.Split(new Char[] { '\\', '/' });
 			nombreDB = cadenitas[ cadenitas.Length - 1 ];
 			// elimino la extension.
 			nombreDB = nombreDB.Replace(".mdb" , "");	
